@@ -12,9 +12,8 @@ namespace DAL
 
         public DataBaseContext() : base("DbConnectionString")
         {
-            // DropCreateDatabaseAlways deletes and recreates the database on first use of each new
-            // context type per app domain, so every stored row is lost at startup.
-            Database.SetInitializer(new DropCreateDatabaseAlways<DataBaseContext>());
+            // Recreates the database only when the model changes, so stored rows survive a restart.
+            Database.SetInitializer(new DropCreateDatabaseIfModelChanges<DataBaseContext>());
         }
 
         public DbSet<User> Users { get => _Users; set => _Users = value; }

@@ -1,0 +1,7 @@
+namespace Domain
+{
+    public class User
+    {
+        public int Id { get; set; }
+    }
+}
