@@ -18,8 +18,10 @@ foreach (var name in new[] { "Person", "Contact", "ContactType" })
   });
   api.MapPut("/{id:int}", (int id, JsonObject row) =>
   {
+    if (!rows.ContainsKey(id)) return Results.NotFound();
     row["id"] = id;
-    return rows.TryUpdate(id, row, rows.GetValueOrDefault(id)) ? Results.NoContent() : Results.NotFound();
+    rows[id] = row;
+    return Results.NoContent();
   });
   api.MapDelete("/{id:int}", (int id) => rows.TryRemove(id, out _) ? Results.NoContent() : Results.NotFound());
 }
