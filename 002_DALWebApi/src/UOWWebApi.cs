@@ -94,7 +94,7 @@ namespace DALWebApi
       }
 
       // Note the parameter in the call to Invoke() method.
-      repo = (T)factory(baseUrl); // defined in GetCustomFactories()      
+      repo = factory(baseUrl); // defined in GetCustomFactories()      
       // Caching after construction means a factory that throws stores nothing, and the next call
       // retries.
       Repositories[typeof(T)] = repo;
