@@ -81,7 +81,7 @@ namespace DALWebApi
         // The null coalescing operator (??) could have been used here.
         return (T)repo;
       }
-      // This is a web peristence implementation ...
+      // This is a web persistence implementation ...
       // This is a custom repository.      
       // Be sure to call the parameterized ctor and pass the baseUrl. 
       Func<string, object> factory;
@@ -102,7 +102,7 @@ namespace DALWebApi
     }
 
     /// <summary>
-    /// Create and return a dictionary containg mappings between custom repository types
+    /// Create and return a dictionary containing mappings between custom repository types
     /// and anonymous functions used to create instances of those repositories.
     /// </summary>
     /// <returns></returns>
